@@ -177,11 +177,11 @@ namespace PhoneApp2
         {
             switch (e.Status)
             {
-                case GeoPositionStatus.Ready:
+                case GeoPositionStatus.Disabled:
                     {
 
-                        // Ready is treated as a problem state here, and the message chosen depends
-                        // on whether permission was denied.
+                        // The Location Service is disabled or unsupported; the message chosen
+                        // depends on whether permission was denied.
                         if (watcher.Permission == GeoPositionPermission.Denied)
                         {
                             textBlock4.Text = "Please enable location services to use this feature";
@@ -199,8 +199,8 @@ namespace PhoneApp2
                     break;
                 case GeoPositionStatus.NoData:
                     break;
-                case GeoPositionStatus.Disabled:
-                    // The Location Service is disabled or unsupported.
+                case GeoPositionStatus.Ready:
+                    // Location is working.
                     break;
             }
         }
