@@ -5,16 +5,9 @@ using System.Windows.Controls;
 
 namespace Microsoft.Maps.MapControl
 {
-    public class Location
+    public class Location : GeoCoordinate
     {
-        public Location(double latitude, double longitude)
-        {
-            Latitude = latitude;
-            Longitude = longitude;
-        }
-
-        public double Latitude { get; }
-        public double Longitude { get; }
+        public Location(double latitude, double longitude) : base(latitude, longitude) { }
     }
 
     public class Pushpin : UIElement
@@ -36,6 +29,6 @@ namespace Microsoft.Maps.MapControl
         }
 
         public override string ToString() => "centre " + center + " zoom " + zoomLevel + ", pushpins: "
-            + string.Join("; ", Children.OfType<Pushpin>().Select(p => p.Location.Latitude + ", " + p.Location.Longitude));
+            + string.Join("; ", Children.OfType<Pushpin>().Select(p => p.Location));
     }
 }

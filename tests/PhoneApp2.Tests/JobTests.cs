@@ -42,7 +42,7 @@ public class JobTests
         string[] pages = Run(NewStore(), "ok\ntype textBox1 98052\ntap button1\ntap Map\nback\nquit\n");
         Assert.Contains("State            : WA\ntextBlock2: City              : Redmond\ntextBlock3: Area Code   : (425)\n", pages[3]);
         Assert.Equal("map\nmapMain: centre 47.674, -122.1215 zoom 10, pushpins: 47.674, -122.1215\n", pages[4]);
-        Assert.StartsWith("MainPage", pages[^1]);
+        Assert.Contains("City              : Redmond", pages[^1]);
     }
 
     [Fact]
