@@ -238,8 +238,11 @@ namespace PhoneApp2
         private void PhoneApplicationPage_Loaded(object sender, RoutedEventArgs e)
         {
 
-            // Starts the watcher on every load, whatever the "ZipCodeLocationEnabled" setting is.
-            intializeWatcher();
+            // Starts the watcher only while "ZipCodeLocationEnabled" is set, and stops it otherwise.
+            if (bool.Parse(settingsH["ZipCodeLocationEnabled"].ToString()))
+                intializeWatcher();
+            else if (watcher != null)
+                watcher.Stop();
 
 
            ip = new USZipSoapClient();
@@ -299,8 +302,8 @@ namespace PhoneApp2
             request.Credentials = new Credentials();
             
                       request.Credentials.ApplicationId =key;
-            // A new handler is added on every call and none is ever removed, so each response runs
-            // the handler once per earlier request.
+            // Removed first, so the handler is added once.
+            geocodeService.GeocodeCompleted -= geocodeService_GeocodeCompleted;
             geocodeService.GeocodeCompleted += new EventHandler<GeocodeService.GeocodeCompletedEventArgs>(geocodeService_GeocodeCompleted);
             // A formatted address from the last reverse geocode takes priority over the typed ZIP
             // code.
@@ -367,7 +370,7 @@ namespace PhoneApp2
             reverseGeocodeRequest.Location = point;
             
             
-            // Handlers pile up on each button press in the same way as the geocode handler.
+            geocodeService.ReverseGeocodeCompleted -= geocodeService_ReverseGeocodeCompleted;
             geocodeService.ReverseGeocodeCompleted += new EventHandler<ReverseGeocodeCompletedEventArgs>(geocodeService_ReverseGeocodeCompleted);
             
             
@@ -381,28 +384,34 @@ namespace PhoneApp2
 
         void geocodeService_ReverseGeocodeCompleted(object sender, ReverseGeocodeCompletedEventArgs e)
         {
-            // e.Result throws here if the service call failed, and nothing in this handler catches
-            // it.
-            GeocodeResponse response = e.Result;
-            if (response.Results.Count > 0)
+            try
             {
-                String a = response.Results[0].Address.PostalCode;
-                if (a.Contains("-"))
+                GeocodeResponse response = e.Result;
+                if (response.Results.Count > 0)
                 {
-                    // Drops everything from the last hyphen on. For example, "98052-6399" becomes
-                    // "98052".
-                    a = a.Substring(0, (a.LastIndexOf("-")));
+                    String a = response.Results[0].Address.PostalCode;
+                    if (a.Contains("-"))
+                    {
+                        // Drops everything from the last hyphen on. For example, "98052-6399" becomes
+                        // "98052".
+                        a = a.Substring(0, (a.LastIndexOf("-")));
+                    }
+
+                    textBox1.Text = a;
+
+                    AdvertControl.Latitude = curLat;
+                    AdvertControl.Longitude = curLong;
+                    address = response.Results[0].Address.FormattedAddress;
                 }
-
-                textBox1.Text = a;
-
-                AdvertControl.Latitude = curLat;
-                AdvertControl.Longitude = curLong;
-                address = response.Results[0].Address.FormattedAddress;
+                else
+                {
+                    textBlock4.Text = "Please turn on location services and try again.";
+                    textBlock4.Visibility = Visibility.Visible;
+                }
             }
-            else
+            catch (Exception)
             {
-                textBlock4.Text = "Please turn on location services and try again.";
+                textBlock4.Text = "Service not available, please try again later.";
                 textBlock4.Visibility = Visibility.Visible;
             }
         }

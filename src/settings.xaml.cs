@@ -35,10 +35,7 @@ namespace PhoneApp2
         private void checkBox1_Checked(object sender, RoutedEventArgs e)
         {
 
-            // Flips the stored value instead of reading the checkbox. If the checkbox is also set
-            // from storage in checkSettings, that raises this event too and inverts the stored
-            // value.
-            settingsHelper["ZipCodeLocationEnabled"] = !bool.Parse(settingsHelper["ZipCodeLocationEnabled"].ToString());
+            settingsHelper["ZipCodeLocationEnabled"] = checkBox1.IsChecked;
 
         }
 
@@ -52,8 +49,7 @@ namespace PhoneApp2
         private void unloaded(object sender, RoutedEventArgs e)
         {
 
-            // When the page unloads, the checkbox state overwrites any toggled value. A bool
-            // stored here still parses through ToString elsewhere.
+            // A bool stored here still parses through ToString elsewhere.
             settingsHelper["ZipCodeLocationEnabled"] = checkBox1.IsChecked;
         }
     }

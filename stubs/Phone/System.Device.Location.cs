@@ -55,6 +55,8 @@ namespace System.Device.Location
             Report(GeoPositionStatus.Initializing);
         }
 
+        public void Stop() => started.Remove(this);
+
         void Report(GeoPositionStatus status) => StatusChanged?.Invoke(this, new GeoPositionStatusChangedEventArgs { Status = status });
 
         public static void SetPosition(GeoCoordinate position)

@@ -54,13 +54,13 @@ public class JobTests
     }
 
     [Fact]
-    public void UnreachableServiceShowsMessageAndFailedLocateEndsApp()
+    public void UnreachableServiceShowsMessage()
     {
         services.Close();
         try
         {
             Assert.Contains("textBlock4: Service not available, please try again later.", Run(NewStore(), "ok\ntype textBox1 98052\ntap button1\nquit\n")[^1]);
-            Assert.ThrowsAny<Exception>(() => Run(NewStore(), "ok\ntap button2\nquit\n"));
+            Assert.Contains("textBlock4: Service not available, please try again later.", Run(NewStore(), "ok\ntap button2\nquit\n")[^1]);
         }
         finally
         {
@@ -90,9 +90,10 @@ public class JobTests
     public void SettingsTurnLocateMeOffAndOnAcrossRestarts()
     {
         string store = NewStore();
-        string[] first = Run(store, "ok\ntap hyperlinkButton1\ntap checkBox1\nback\nquit\n");
+        string[] first = Run(store, "ok\ntap hyperlinkButton1\ntap checkBox1\nback\ntap button1\nlocation off\nquit\n");
         Assert.Contains("checkBox1: [x] Use my location", first[2]);
         Assert.DoesNotContain("button2", first[^1]);
+        Assert.DoesNotContain("enable location", first[^1]);
         string[] again = Run(store, "tap hyperlinkButton1\ntap hyperlinkButton1\nok\ntap checkBox1\nback\nquit\n");
         Assert.DoesNotContain("button2", again[1]);
         Assert.Contains("[Privacy Policy] Each time Zip Code Locator requests your location", string.Concat(again));
