@@ -21,7 +21,7 @@ namespace PhoneApp2
         /// Created in PhoneApplicationPage_Loaded, so button1_Click relies on the page having
         /// loaded before it can run.
         /// </summary>
-        private USZipSoapClient ip;
+        private USZipSoapClient zipService;
         public Double latitude;
         public Double longitude;
         public Double curLat;
@@ -39,7 +39,7 @@ namespace PhoneApp2
         }
 
 
-        private IsolatedStorageSettings settingsH = IsolatedStorageSettings.ApplicationSettings;
+        private IsolatedStorageSettings settingsHelper = IsolatedStorageSettings.ApplicationSettings;
         public MainPage()
         {
             // Runs before InitializeComponent, so only settings are written here. checkSettings
@@ -52,15 +52,15 @@ namespace PhoneApp2
                 {
                     // If the box is dismissed without OK, "ZipCodeMessageShown" stays false, so
                     // the prompt comes back on the next construction.
-                    settingsH["ZipCodeMessageShown"] = true;
-                    settingsH["ZipCodeLocationEnabled"] = true;
+                    settingsHelper["ZipCodeMessageShown"] = true;
+                    settingsHelper["ZipCodeLocationEnabled"] = true;
                 }
             }
 
             InitializeComponent();
             // The stored value may be the string "false" or a boxed bool, so it goes through
             // ToString and bool.Parse to accept either form.
-            if (bool.Parse(settingsH["ZipCodeLocationEnabled"].ToString()))
+            if (bool.Parse(settingsHelper["ZipCodeLocationEnabled"].ToString()))
             {
                 button2.Visibility = Visibility.Visible;
             }
@@ -102,24 +102,21 @@ namespace PhoneApp2
         {
 
 
-            IsolatedStorageSettings settingH = IsolatedStorageSettings.ApplicationSettings;
-
-
-            if (!settingsH.Contains("ZipCodeLocationEnabled"))
+            if (!settingsHelper.Contains("ZipCodeLocationEnabled"))
             {
-                settingH.Add("ZipCodeLocationEnabled", "false");
+                settingsHelper.Add("ZipCodeLocationEnabled", "false");
 
             }
-            if (!settingH.Contains("ZipCodeMessageShown"))
+            if (!settingsHelper.Contains("ZipCodeMessageShown"))
             {
-                settingH.Add("ZipCodeMessageShown", "false");
+                settingsHelper.Add("ZipCodeMessageShown", "false");
 
                 return false;
 
             }
             else
             {
-                return bool.Parse(settingH["ZipCodeMessageShown"].ToString());
+                return bool.Parse(settingsHelper["ZipCodeMessageShown"].ToString());
             }
         }
       
@@ -128,7 +125,7 @@ namespace PhoneApp2
         {
              // The ZIP lookup and the geocode request run in parallel, and their completion order
              // is not fixed.
-             ip.GetInfoByZIPAsync(textBox1.Text);
+             zipService.GetInfoByZIPAsync(textBox1.Text);
              textBlock4.Visibility = Visibility.Collapsed;
             MakeGeocodeRequest();
              // Cleared after MakeGeocodeRequest has read it, so a reverse-geocoded address is used
@@ -137,7 +134,7 @@ namespace PhoneApp2
 
         }
 
-        void ip_GetInfoByZIPCompleted(object sender, GetInfoByZIPCompletedEventArgs e)
+        void zipService_GetInfoByZIPCompleted(object sender, GetInfoByZIPCompletedEventArgs e)
         {
             try
             {
@@ -239,21 +236,21 @@ namespace PhoneApp2
         {
 
             // Starts the watcher only while "ZipCodeLocationEnabled" is set, and stops it otherwise.
-            if (bool.Parse(settingsH["ZipCodeLocationEnabled"].ToString()))
-                intializeWatcher();
+            if (bool.Parse(settingsHelper["ZipCodeLocationEnabled"].ToString()))
+                initializeWatcher();
             else if (watcher != null)
                 watcher.Stop();
 
 
-           ip = new USZipSoapClient();
+           zipService = new USZipSoapClient();
          
             geocodeService = new GeocodeServiceClient("BasicHttpBinding_IGeocodeService");
             
-            ip.GetInfoByZIPCompleted += new EventHandler<GetInfoByZIPCompletedEventArgs>(ip_GetInfoByZIPCompleted);
+            zipService.GetInfoByZIPCompleted += new EventHandler<GetInfoByZIPCompletedEventArgs>(zipService_GetInfoByZIPCompleted);
 
             // Repeats the check made in the constructor so the button's visibility follows a
             // change made on the settings page when returning to this page.
-            if (bool.Parse(settingsH["ZipCodeLocationEnabled"].ToString()))
+            if (bool.Parse(settingsHelper["ZipCodeLocationEnabled"].ToString()))
             {
                 button2.Visibility = Visibility.Visible;
             }
@@ -264,7 +261,7 @@ namespace PhoneApp2
 
 
 
-        private void intializeWatcher()
+        private void initializeWatcher()
         {
 
             // Handlers are attached only once, so Start can be called again without adding
@@ -389,15 +386,15 @@ namespace PhoneApp2
                 GeocodeResponse response = e.Result;
                 if (response.Results.Count > 0)
                 {
-                    String a = response.Results[0].Address.PostalCode;
-                    if (a.Contains("-"))
+                    String postalCode = response.Results[0].Address.PostalCode;
+                    if (postalCode.Contains("-"))
                     {
                         // Drops everything from the last hyphen on. For example, "98052-6399" becomes
                         // "98052".
-                        a = a.Substring(0, (a.LastIndexOf("-")));
+                        postalCode = postalCode.Substring(0, postalCode.LastIndexOf("-"));
                     }
 
-                    textBox1.Text = a;
+                    textBox1.Text = postalCode;
 
                     AdvertControl.Latitude = curLat;
                     AdvertControl.Longitude = curLong;
