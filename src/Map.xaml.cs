@@ -11,8 +11,8 @@ namespace PhoneApp2
 {
     public partial class map : PhoneApplicationPage
     {
-        private double lat;
-        private double longi;
+        private double latitude;
+        private double longitude;
         public map()
         {
             InitializeComponent();
@@ -29,16 +29,16 @@ namespace PhoneApp2
             if (NavigationContext.QueryString.ContainsKey("lat") && NavigationContext.QueryString.ContainsKey("long"))
             {
 
-                lat = Convert.ToDouble(NavigationContext.QueryString["lat"]);
-                longi = Convert.ToDouble(NavigationContext.QueryString["long"]);
-                Location point = new Location(lat, longi);
-                GeoCoordinate location = new GeoCoordinate(lat, longi);
+                latitude = Convert.ToDouble(NavigationContext.QueryString["lat"]);
+                longitude = Convert.ToDouble(NavigationContext.QueryString["long"]);
+                Location point = new Location(latitude, longitude);
+                GeoCoordinate location = new GeoCoordinate(latitude, longitude);
                 //Set the view of the map         
                 mapMain.SetView(location, 10);
 
-                Pushpin p = new Pushpin();
-                p.Location = point;
-                mapMain.Children.Add(p);
+                Pushpin pushpin = new Pushpin();
+                pushpin.Location = point;
+                mapMain.Children.Add(pushpin);
             }
 
 
