@@ -42,7 +42,7 @@ namespace PhoneApp2
         private void hyperlinkButton1_Click(object sender, RoutedEventArgs e)
         {
 
-            MessageBox.Show("Each time Zip Code Locator requests your location, Microsoft will collect information about your location to provide and improve the location services. This information is not used to identify or contact you. You can disable the use of location services on this page", "Privacy Policy", new MessageBoxButton());
+            MessageBox.Show("Each time Zip Code Locator requests your location, Microsoft will collect information about your location to provide and improve the location services. This information is not used to identify or contact you. You can disable the use of location services on this page", "Privacy Policy", MessageBoxButton.OK);
 
         }
 
